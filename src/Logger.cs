@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Writes the game's log lines, which the scripts send only while StaticDataSingleton.m_bLogWrite is on.
+/// </summary>
+public static class Logger
+{
+  public static void Log(string _strMessage)
+  {
+    Debug.Log(_strMessage);
+  }
+}
