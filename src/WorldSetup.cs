@@ -130,9 +130,9 @@ public class WorldSetup : MonoBehaviour
 
   void Awake()
   {
-    // The night layer's shader is kept as the plain land shader used when shadows are off. It must
-    // be read before Start swaps any shader.
-    m_shLand = m_objWorld_Layer3_Night.renderer.material.shader;
+    // The land layer's own shader is kept as the plain land shader used when shadows are off. It
+    // must be read before Start swaps any shader.
+    m_shLand = m_objWorld_Layer2_Land.renderer.material.shader;
     StartMainCamera();
   }
 
