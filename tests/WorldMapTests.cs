@@ -158,21 +158,18 @@ public class WorldMapTests : StaticStateTest
   [Fact]
   public void RegionHighlightDrawsFillAndOutline()
   {
-    WorldScene _scene = Scene(1920, 1080);
-    Texture2D _tex = WhiteHud(_scene);
-    _scene.m_HudSetup.TestColor(0);
-    Assert.Equal(Color.white, Texel(_tex, 400, 300));
+    foreach (int _nHudWidth in new[] { 512, 1024, 2048 })
+    {
+      WorldScene _scene = Scene(1920, 1080, _nHudWidth);
+      Texture2D _tex = WhiteHud(_scene);
+      _scene.m_HudSetup.TestColor(0);
+      Assert.Equal(Color.white, Texel(_tex, 400, 300));
 
-    _scene.m_HudSetup.TestColor(257);
-    Assert.Equal(s_cRed, Texel(_tex, 400, 300));
-    Assert.Equal(s_cOrange, Texel(_tex, 100, 300));
-    Assert.Equal(s_cClear, Texel(_tex, 1000, 400));
-    Assert.Equal(s_cClear, Texel(_tex, 40, 40));
-
-    _scene = Scene(1920, 1080, 2048);
-    _tex = WhiteHud(_scene);
-    _scene.m_HudSetup.TestColor(1);
-    Assert.Equal(s_cClear, Texel(_tex, 400, 300));
-    Assert.Equal(s_cOrange, Texel(_tex, 100, 300));
+      _scene.m_HudSetup.TestColor(257);
+      Assert.Equal(s_cRed, Texel(_tex, 400, 300));
+      Assert.Equal(s_cOrange, Texel(_tex, 100, 300));
+      Assert.Equal(s_cClear, Texel(_tex, 1000, 400));
+      Assert.Equal(s_cClear, Texel(_tex, 40, 40));
+    }
   }
 }

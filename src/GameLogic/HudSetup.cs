@@ -355,8 +355,8 @@ namespace GameLogic
           {
             for (int _x = 0; _x < m_texHud2D.width; _x++)
             {
-              // At full size only the outline is drawn, and the region's fill stays transparent
-              // like the rest.
+              // At full size texels and mask bytes map one to one, so the outline is checked
+              // first and the region's fill takes the same red as the smaller sizes.
               if (_bOnClickIndex == _bOutlineMask[_nIndex])
               {
                 m_cHudColor[_nIndex].a = 0.1f;
@@ -366,8 +366,8 @@ namespace GameLogic
               }
               else if (_bOnClickIndex == _bBorderMask[_nIndex])
               {
-                m_cHudColor[_nIndex].a = 0f;
-                m_cHudColor[_nIndex].r = 0f;
+                m_cHudColor[_nIndex].a = 0.2f;
+                m_cHudColor[_nIndex].r = 1f;
                 m_cHudColor[_nIndex].g = 0f;
                 m_cHudColor[_nIndex].b = 0f;
               }
