@@ -155,7 +155,7 @@ public class GameCommonStructTests : StaticStateTest
     {
       Console.SetOut(_out);
     }
-    Assert.Contains("market://details?id=com.example.tobaccoinc", _writer.ToString());
+    Assert.Contains(GameCommonStruct.FUTURE_MARKET_BYAPPRATE_ANDROID, _writer.ToString());
   }
 
   [Fact]
