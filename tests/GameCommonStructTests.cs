@@ -57,7 +57,7 @@ public class GameCommonStructTests : StaticStateTest
     GameCommonStruct.SetColorText_COSTVALUE(eGameCostType.Money, 1234567, ref _obj);
     Assert.Equal("1,234,567", _label.text);
 
-    Color[] _cExpected = { Color.green, new Color(1f, 0f, 1f, 1f), Color.cyan, Color.green, Color.green, Color.white };
+    Color[] _cExpected = { Color.cyan, Color.green, Color.red, Color.green, Color.green, Color.white };
     for (int i = 0; i < _cExpected.Length; i++)
     {
       GameCommonStruct.SetColorText_COSTVALUE((eGameCostType)i, 1, ref _obj);

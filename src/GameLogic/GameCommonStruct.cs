@@ -549,13 +549,13 @@ namespace GameLogic
 
 			switch( eCostType ) {
 			case eGameCostType.Money:
-				label.color = COLOR_RESEARCH;
+				label.color = COLOR_MONEY;
 				break;
 			case eGameCostType.Research:
-				label.color = COLOR_ASSET;
+				label.color = COLOR_RESEARCH;
 				break;
 			case eGameCostType.Diamond:
-				label.color = COLOR_MONEY;
+				label.color = COLOR_DIAMOND;
 				break;
 			case eGameCostType.Marketing:
 			case eGameCostType.Lobby:
