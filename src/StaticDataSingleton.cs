@@ -77,7 +77,7 @@ public class StaticDataSingleton : MonoBehaviour
 
     // Half of a 2048-wide view divided by aspect ratio. At 16:9, 1024 / 1.778 - 1 gives about 575;
     // at 4:3 it gives 767, which is capped to 620.
-    m_fOrthographicSize = 1024f / ((float)Screen.width / (float)Screen.height) - 1f;
+    m_fOrthographicSize = 1024f / ((float)Screen.width / Screen.height) - 1f;
     if (m_fOrthographicSize > 620f)
     {
       m_fOrthographicSize = 620f;

@@ -87,7 +87,7 @@ public class WorldSetup : MonoBehaviour
     float _fOriginalPlayerStartY = StaticDataSingleton.nSize;
 
     // Same sizing rule as StaticDataSingleton: 575 at 16:9, and capped at 620.
-    m_objMainCamera.orthographicSize = _fOriginalTotalSize / 2 / ((float)Screen.width / (float)Screen.height) - 1;
+    m_objMainCamera.orthographicSize = _fOriginalTotalSize / 2 / ((float)Screen.width / Screen.height) - 1;
 
     if (StaticDataSingleton.m_bLogWrite)
     {
@@ -101,7 +101,7 @@ public class WorldSetup : MonoBehaviour
 
     if (StaticDataSingleton.m_bLogWrite)
     {
-      Logger.Log("m_objMainCamera.width = " + StaticDataSingleton.nSize / ((float)Screen.width / (float)Screen.height));
+      Logger.Log("m_objMainCamera.width = " + StaticDataSingleton.nSize / ((float)Screen.width / Screen.height));
     }
 
     float _fResultY = m_objMainCamera.orthographicSize * 2;
