@@ -1053,8 +1053,7 @@ namespace GameLogic
 		/// 2.0.
 		/// </summary>
 		public static double Get_WelcomeBack_Random() {
-			double dRandom = UnityEngine.Random.Range( 0.5f, 2f );
-			return dRandom;
+			return UnityEngine.Random.Range( 0.5f, 2f );
 		}
 
 		/// <summary>
