@@ -133,7 +133,6 @@ namespace GameLogic
 
       BorderMask _BorderMask = GetComponent<BorderMask>();
       byte[] _bBorderMask = _BorderMask.m_BorderMask;
-      byte[] _bOutlineMask = _BorderMask.m_OutlineMask;
 
       m_cHudColor = m_texHud2D.GetPixels(0, 0, m_texHud2D.width, m_texHud2D.height);
 
