@@ -84,7 +84,7 @@ public class WorldSetup : MonoBehaviour
   void StartMainCamera()
   {
     float _fOriginalTotalSize = StaticDataSingleton.nSize;
-    float _fOriginalPlayerStartY = StaticDataSingleton.nSize;
+    float _fMapTopY = StaticDataSingleton.nSize;
 
     // Same sizing rule as StaticDataSingleton: 575 at 16:9, and capped at 620.
     m_objMainCamera.orthographicSize = _fOriginalTotalSize / 2 / ((float)Screen.width / Screen.height) - 1;
@@ -107,21 +107,21 @@ public class WorldSetup : MonoBehaviour
     float _fResultY = m_objMainCamera.orthographicSize * 2;
 
     // 결국 2048를 벗어나서는 안되는 것이다.
-    float _fTempSize = m_objMainCamera.transform.position.y + _fResultY / 2;
+    float _fCameraTopY = m_objMainCamera.transform.position.y + _fResultY / 2;
 
     // Moves the camera so its top edge, y plus orthographic size, sits at 2048. With size 575 and
     // the camera at y 0, it moves up by 1473.
-    if (_fOriginalPlayerStartY != _fTempSize)
+    if (_fMapTopY != _fCameraTopY)
     {
       float _fDiff = 0.0f;
 
-      if (_fTempSize < _fOriginalPlayerStartY)
+      if (_fCameraTopY < _fMapTopY)
       {
-        _fDiff = _fOriginalPlayerStartY - _fTempSize;
+        _fDiff = _fMapTopY - _fCameraTopY;
       }
       else
       {
-        _fDiff = -(_fTempSize - _fOriginalPlayerStartY);
+        _fDiff = -(_fCameraTopY - _fMapTopY);
       }
 
       m_objMainCamera.transform.position += Vector3.up * _fDiff;

@@ -55,12 +55,12 @@ namespace GameLogic
         case 2048: m_enHudTextureSize = eHudTextureSize.Size2048x1024; break;
       }
 
-      Color _cTemp = new Color(0, 0, 0, 0);
+      Color _cClear = new Color(0, 0, 0, 0);
       for (int i = 0; i < 256; i++)
       {
         // Every region starts transparent until a caller fills in its colour. Index 0 is never
         // read, because mask value 0 means no region.
-        m_FullAreaColor_For_Statistics[i] = _cTemp;
+        m_FullAreaColor_For_Statistics[i] = _cClear;
       }
     }
 
