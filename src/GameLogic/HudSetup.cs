@@ -146,9 +146,9 @@ namespace GameLogic
             {
               // The mask is 2048 bytes per row; a 512-wide texture samples every fourth byte of
               // every fourth row.
-              if (0 != _bBorderMask[i * 4 * 2048 + j * 4])
+              if (0 != _bBorderMask[i * 4 * StaticDataSingleton.nBasicSize + j * 4])
               {
-                m_cHudColor[k] = m_FullAreaColor_For_Statistics[_bBorderMask[i * 4 * 2048 + j * 4]];
+                m_cHudColor[k] = m_FullAreaColor_For_Statistics[_bBorderMask[i * 4 * StaticDataSingleton.nBasicSize + j * 4]];
               }
               else
               {
@@ -168,9 +168,9 @@ namespace GameLogic
             for (int _x = 0; _x < m_texHud2D.width; _x++)
             {
               // A 1024-wide texture samples every second byte of every second row.
-              if (0 != _bBorderMask[_y * 2 * 2048 + _x * 2])
+              if (0 != _bBorderMask[_y * 2 * StaticDataSingleton.nBasicSize + _x * 2])
               {
-                m_cHudColor[_nColorIndex] = m_FullAreaColor_For_Statistics[_bBorderMask[_y * 2 * 2048 + _x * 2]];
+                m_cHudColor[_nColorIndex] = m_FullAreaColor_For_Statistics[_bBorderMask[_y * 2 * StaticDataSingleton.nBasicSize + _x * 2]];
               }
               else
               {
@@ -254,12 +254,12 @@ namespace GameLogic
               {
                 for (int pixel_x = 0; pixel_x < 4; pixel_x++)
                 {
-                  if (_bOnClickIndex == _bBorderMask[i * 4 * 2048 + j * 4 + pixel_y * 2048 + pixel_x])
+                  if (_bOnClickIndex == _bBorderMask[i * 4 * StaticDataSingleton.nBasicSize + j * 4 + pixel_y * StaticDataSingleton.nBasicSize + pixel_x])
                   {
                     count++;
                   }
 
-                  if (_bOnClickIndex == _bOutlineMask[i * 4 * 2048 + j * 4 + pixel_y * 2048 + pixel_x])
+                  if (_bOnClickIndex == _bOutlineMask[i * 4 * StaticDataSingleton.nBasicSize + j * 4 + pixel_y * StaticDataSingleton.nBasicSize + pixel_x])
                   {
                     count2++;
                   }
@@ -308,12 +308,12 @@ namespace GameLogic
               {
                 for (int _pixel_x = 0; _pixel_x < 2; _pixel_x++)
                 {
-                  if (_bOnClickIndex == _bBorderMask[_y * 2 * 2048 + _x * 2 + _pixel_y * 2048 + _pixel_x])
+                  if (_bOnClickIndex == _bBorderMask[_y * 2 * StaticDataSingleton.nBasicSize + _x * 2 + _pixel_y * StaticDataSingleton.nBasicSize + _pixel_x])
                   {
                     _nCount++;
                   }
 
-                  if (_bOnClickIndex == _bOutlineMask[_y * 2 * 2048 + _x * 2 + _pixel_y * 2048 + _pixel_x])
+                  if (_bOnClickIndex == _bOutlineMask[_y * 2 * StaticDataSingleton.nBasicSize + _x * 2 + _pixel_y * StaticDataSingleton.nBasicSize + _pixel_x])
                   {
                     _nCount2++;
                   }
