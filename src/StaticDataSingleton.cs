@@ -85,7 +85,7 @@ public class StaticDataSingleton : MonoBehaviour
     // At 575 one camera unit is 115.
     m_fCameraUnit = m_fOrthographicSize / 5f;
 
-    m_fStandardWidth = 2048f;
+    m_fStandardWidth = nBasicSize;
     // HUD height for a 2048-wide HUD at the screen's aspect, kept between 1024 and 1240. At 16:9,
     // 2048 * 9 / 16 gives 1152.
     m_fSrandardHudHeight = m_fStandardWidth * Screen.height / Screen.width;
@@ -98,7 +98,7 @@ public class StaticDataSingleton : MonoBehaviour
       m_fSrandardHudHeight = 1240f;
     }
 
-    m_fSrandardHudWidth = 2048f;
+    m_fSrandardHudWidth = nBasicSize;
     // At 16:9 the offset is 2048 - 1152 = 896.
     m_fHudOffset = m_fSrandardHudWidth - m_fSrandardHudHeight;
     if (m_bLogWrite)
