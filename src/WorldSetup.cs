@@ -1,3 +1,4 @@
+using GameLogic;
 using UnityEngine;
 
 /// <summary>
@@ -71,7 +72,7 @@ public class WorldSetup : MonoBehaviour
 
     // 12 gives 0.5. 24 gives exactly 1, which is not wrapped because the check is strictly greater
     // than 1.
-    m_fTimeOfDay = hour / 24; //24시는 존재해서는 안되는 시간이다
+    m_fTimeOfDay = hour / GameCommonStruct.COUNT_HOUR_DAY; //24시는 존재해서는 안되는 시간이다
 
     if (m_fTimeOfDay > 1f)
     {
