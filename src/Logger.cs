@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Writes the game's log lines, which the scripts send only while StaticDataSingleton.m_bLogWrite is on.
+/// Writes the game's log lines to the console; most are sent only while StaticDataSingleton.m_bLogWrite is on.
 /// </summary>
 public static class Logger
 {
