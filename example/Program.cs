@@ -39,8 +39,8 @@ public class WorldScene
 
     // Each region's bytes hold its number; its edge, two bytes wide, is in the outline mask.
     BorderMask _BorderMask = m_objHud.AddComponent<BorderMask>();
-    _BorderMask.m_BorderMask = new byte[2048 * 1024];
-    _BorderMask.m_OutlineMask = new byte[2048 * 1024];
+    _BorderMask.m_BorderMask = new byte[StaticDataSingleton.nBasicSize * 1024];
+    _BorderMask.m_OutlineMask = new byte[StaticDataSingleton.nBasicSize * 1024];
     foreach (int[] _nRegion in s_nRegions)
     {
       for (int _y = _nRegion[2]; _y < _nRegion[2] + _nRegion[4]; _y++)
@@ -48,7 +48,7 @@ public class WorldScene
         for (int _x = _nRegion[1]; _x < _nRegion[1] + _nRegion[3]; _x++)
         {
           bool _bEdge = _y < _nRegion[2] + 2 || _y >= _nRegion[2] + _nRegion[4] - 2 || _x < _nRegion[1] + 2 || _x >= _nRegion[1] + _nRegion[3] - 2;
-          (_bEdge ? _BorderMask.m_OutlineMask : _BorderMask.m_BorderMask)[_y * 2048 + _x] = (byte)_nRegion[0];
+          (_bEdge ? _BorderMask.m_OutlineMask : _BorderMask.m_BorderMask)[_y * StaticDataSingleton.nBasicSize + _x] = (byte)_nRegion[0];
         }
       }
     }

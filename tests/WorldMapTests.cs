@@ -51,7 +51,7 @@ public class WorldMapTests : StaticStateTest
   // The HUD texel over mask byte (_x, _y).
   static Color Texel(Texture2D _tex, int _x, int _y)
   {
-    int _nScale = 2048 / _tex.width;
+    int _nScale = StaticDataSingleton.nBasicSize / _tex.width;
     return _tex.GetPixel(_x / _nScale, _y / _nScale);
   }
 
